@@ -1,0 +1,7 @@
+namespace OgretmenEvi
+{
+    public class Kat
+    {
+        public string KatAdi { get; set; }
+    }
+}
