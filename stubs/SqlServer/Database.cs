@@ -27,7 +27,7 @@ namespace SqlServer
         {
             connection = new SqliteConnection("Data Source=" + file);
             connection.Open();
-            Run("PRAGMA journal_mode=WAL; PRAGMA foreign_keys=ON; PRAGMA busy_timeout=5000;");
+            Run("PRAGMA busy_timeout=5000; PRAGMA foreign_keys=ON;");
         }
 
         // A new database file: the procedure store, then the script's batches, split on lines that hold only GO.
@@ -37,7 +37,7 @@ namespace SqlServer
             {
                 using (Database db = new Database(file))
                 {
-                    db.Run("create table sys_procedures(name text primary key, body text)");
+                    db.Run("PRAGMA journal_mode=WAL; create table sys_procedures(name text primary key, body text)");
                     foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                         db.Execute(batch, new Dictionary<string, object>());
                 }

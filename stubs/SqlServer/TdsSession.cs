@@ -47,7 +47,10 @@ namespace SqlServer
                     }
                 }
             }
-            catch (IOException) { }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e);
+            }
             finally
             {
                 client.Close();
