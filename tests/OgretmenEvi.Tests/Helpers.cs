@@ -89,9 +89,15 @@ namespace OgretmenEvi.Tests
             };
         }
 
+        // A field of the object, private ones of its base types included.
         protected static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (info != null)
+                    return (T)info.GetValue(owner);
+            }
         }
 
         // Runs action and answers each window that opens meanwhile: its text is recorded (a message box's
