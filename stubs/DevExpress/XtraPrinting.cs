@@ -82,7 +82,7 @@ namespace DevExpress.XtraPrinting
 
             using (Form preview = new Form { Text = "Baskı Önizleme", Size = Landscape ? new Size(1100, 700) : new Size(800, 1000) })
             {
-                preview.Controls.Add(new TextBox
+                TextBox text = new TextBox
                 {
                     Multiline = true,
                     ReadOnly = true,
@@ -91,7 +91,9 @@ namespace DevExpress.XtraPrinting
                     Dock = DockStyle.Fill,
                     Font = new Font(FontFamily.GenericMonospace, 9),
                     Text = string.Join(Environment.NewLine, graph.Lines)
-                });
+                };
+                preview.Controls.Add(text);
+                preview.Shown += delegate { text.Select(0, 0); };
                 preview.ShowDialog();
             }
         }
