@@ -90,14 +90,17 @@ namespace DevExpress.XtraEditors
             set { Value = Convert.ToDecimal(value); }
         }
 
-        // A count above MaxValue is refused: the last accepted value comes back instead of being clamped.
-        protected override void ValidateEditText()
+        // A count above MaxValue is refused when the editor is left: the last accepted value comes back
+        // instead of being clamped.
+        protected override void OnValidating(CancelEventArgs e)
         {
             decimal typed;
             if (decimal.TryParse(Text, out typed) && typed > Maximum)
+            {
+                UserEdit = false;
                 UpdateEditText();
-            else
-                base.ValidateEditText();
+            }
+            base.OnValidating(e);
         }
     }
 }
