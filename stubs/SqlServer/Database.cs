@@ -20,7 +20,7 @@ namespace SqlServer
 
     class Database : IDisposable
     {
-        private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline;
         private readonly SqliteConnection connection;
 
         public Database(string file)
@@ -38,7 +38,7 @@ namespace SqlServer
                 using (Database db = new Database(file))
                 {
                     db.Run("PRAGMA journal_mode=WAL; create table sys_procedures(name text primary key, body text)");
-                    foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                    foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
                         db.Execute(batch, new Dictionary<string, object>());
                 }
             }
@@ -104,7 +104,7 @@ namespace SqlServer
                     }
                     results.Add(Read(command));
                 }
-                if (Regex.IsMatch(statement, @"^\s*insert\b", RegexOptions.IgnoreCase))
+                if (Regex.IsMatch(statement, @"^\s*insert\b", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
                     inserted = true;
             }
             return results;

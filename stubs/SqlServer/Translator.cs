@@ -8,7 +8,7 @@ namespace SqlServer
 {
     static class Translator
     {
-        private const RegexOptions I = RegexOptions.IgnoreCase;
+        private const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
 
         // Names the statement's @parameters in lower case (they ignore case, as with SQL Server's default
         // collation) and adds them to parameters.

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -139,7 +140,7 @@ namespace OgretmenEvi.Tests
             DataRow rapor = Depo.GetOdaYatakRaporu().Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "ANKARA", "MERKEZ", "ERKEK", "TC", "05/17/1980", 5 },
                 new[] { "ilAdi", "ilceAdi", "CinsiyetAdi", "KimlikTuruAdi", "DogumTarihi", "SiraNo" }.Select(c => rapor[c]));
-            Assert.Equal(DateTime.Now.AddDays(1).ToString("MM/dd/yyyy"), rapor.Field<string>("CikisTarihi").Substring(0, 10));
+            Assert.Equal(DateTime.Now.AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), rapor.Field<string>("CikisTarihi").Substring(0, 10));
             DataRow durum = Depo.GetOdaDurumlari(Sessions.FirmaID).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1, 1, 50 }, new[] { "Bos", "Dolu", "DolulukOrani" }.Select(c => durum[c]));
         }
