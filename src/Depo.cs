@@ -99,7 +99,7 @@ namespace OgretmenEvi
             using (DbManager dbManager = new DbManager(Sessions.ConnectionString))
             {
                 string sqlCommand = "select * from tblYatakDetay where GirisTarihi<=@Date and CikisTarihi >= @Date and yatakID=@YatakID and tblYatakDetay.FirmaID=" + Sessions.FirmaID; 
-                dbManager.DataCommand.Parameters.Add("@Date", SqlDbType.Date).Value = DateTime.Now.Date;
+                dbManager.DataCommand.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
                 dbManager.DataCommand.Parameters.Add("@YatakID", SqlDbType.Int).Value = v;
                 DataTable tblYatakDetay = dbManager.GetDataTable(sqlCommand);
 
@@ -348,11 +348,10 @@ namespace OgretmenEvi
                 string sqlCommand = "Delete From tblYatakDetay Where YatakDetayID=@yatakDetayID and tblYatakDetay.FirmaID=" + Sessions.FirmaID;
                 dbManager.DataCommand.Parameters.Add("@yatakDetayID", SqlDbType.Int).Value = GetYatakDetayIDFromYatakIDAndMusteriID(musteri.YatakDetayi.YatakID, musteri.MusteriID);
                 dbManager.RunCommand(sqlCommand);
-                
-                MusteriEkle(musteri, true);
+                if (!dbManager.CommitTransaction())
+                    return false;
 
-
-                return dbManager.CommitTransaction();
+                return MusteriEkle(musteri, true);
             }
         }
 
@@ -516,7 +515,7 @@ namespace OgretmenEvi
 			using (DbManager dbManager = new DbManager(Sessions.ConnectionString))
 			{
 				string sqlCommand = "select yatakDetayID from tblYatakDetay where GirisTarihi<=@Date and CikisTarihi >= @Date and yatakID=@YatakID and MusteriID=@MusteriID and tblYatakDetay.FirmaID=" + Sessions.FirmaID; 
-				dbManager.DataCommand.Parameters.Add("@Date", SqlDbType.Date).Value = DateTime.Now.Date;
+				dbManager.DataCommand.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
 				dbManager.DataCommand.Parameters.Add("@YatakID", SqlDbType.Int).Value = yatakID; 
 				dbManager.DataCommand.Parameters.Add("@MusteriID", SqlDbType.Int).Value = musteriID;
 

@@ -54,7 +54,7 @@ namespace OgretmenEvi.Tests
             Assert.False(Depo.YatakDolumu(yatakID));
             Assert.Equal(-1, Depo.GetMusteriIDFromYatakID(yatakID));
 
-            Assert.True(Depo.MusteriEkle(Guest("11111111110", yatakID, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), 500, 200)));
+            Assert.True(Depo.MusteriEkle(Guest("11111111110", yatakID, DateTime.Now, DateTime.Now.AddDays(1), 500, 200)));
 
             int musteriID = Depo.GetMusteriFromTC("11111111110").Rows[0].Field<int>("MusteriID");
             Assert.Equal(musteriID, Depo.GetMusteriIDFromYatakID(yatakID));
@@ -80,7 +80,7 @@ namespace OgretmenEvi.Tests
             int oda = Room(Floor("A"), "101");
             int bed1 = Bed(oda, "Y1"), bed2 = Bed(oda, "Y2");
             Assert.True(Depo.MusteriEkle(Guest("33333333330", bed1, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), 500, 0)));
-            Musteri again = Guest("33333333330", bed2, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(2), 700, 100);
+            Musteri again = Guest("33333333330", bed2, DateTime.Now, DateTime.Now.AddDays(2), 700, 100);
             again.MusteriID = Depo.GetMusteriFromTC("33333333330").Rows[0].Field<int>("MusteriID");
             again.Telefon = "999";
 
@@ -90,6 +90,29 @@ namespace OgretmenEvi.Tests
             Assert.Equal("999", musteri["Telefon"]);
             Assert.Equal(again.MusteriID, Depo.GetMusteriIDFromYatakID(bed2));
             Assert.Equal(again.MusteriID, Depo.GetMusteriIDFromYatakID(bed1));
+
+            again.YatakDetayi.CikisTarihi = DateTime.Now.AddDays(4);
+            again.YatakDetayi.Fiyat = 900;
+            Assert.True(Depo.MusteriEkle(again));
+            Assert.Equal(900m, Depo.GetMusteri(again.MusteriID).AsEnumerable().Single(r => r.Field<string>("YatakAdi") == "Y2")["Fiyat"]);
+        }
+
+        [Fact]
+        public void UpdatingTheGuestWithTheStayReplacesTheStay()
+        {
+            NewFirm();
+            int yatakID = Bed(Room(Floor("A"), "101"));
+            Assert.True(Depo.MusteriEkle(Guest("77777777770", yatakID, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), 500, 0)));
+            Musteri musteri = Guest("77777777770", yatakID, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(3), 800, 0);
+            musteri.MusteriID = Depo.GetMusteriFromTC("77777777770").Rows[0].Field<int>("MusteriID");
+            musteri.Adres = "KEÇİÖREN";
+
+            Assert.True(Depo.GuncelleMusteriveYatakDetay(musteri));
+
+            Assert.Equal("KEÇİÖREN", Depo.GetMusteriFromTC("77777777770").Rows[0]["Adres"]);
+            DataRow stay = Depo.GetMusteri(musteri.MusteriID).Rows.Cast<DataRow>().Single();
+            Assert.Equal(800m, stay["Fiyat"]);
+            Assert.Equal(DateTime.Now.AddDays(3).Date, stay.Field<DateTime>("Expr2").Date);
         }
 
         [Fact]
