@@ -38,7 +38,7 @@ namespace SqlServer
                 using (Database db = new Database(file))
                 {
                     db.Run("PRAGMA journal_mode=WAL; create table sys_procedures(name text primary key, body text)");
-                    foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
+                    foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", Options | RegexOptions.Multiline))
                         db.Execute(batch, new Dictionary<string, object>());
                 }
             }
@@ -104,7 +104,7 @@ namespace SqlServer
                     }
                     results.Add(Read(command));
                 }
-                if (Regex.IsMatch(statement, @"^\s*insert\b", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
+                if (Regex.IsMatch(statement, @"^\s*insert\b", Options))
                     inserted = true;
             }
             return results;
