@@ -102,6 +102,8 @@ namespace OgretmenEvi
                 dbManager.DataCommand.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
                 dbManager.DataCommand.Parameters.Add("@YatakID", SqlDbType.Int).Value = v;
                 DataTable tblYatakDetay = dbManager.GetDataTable(sqlCommand);
+                if (tblYatakDetay.Rows.Count == 0)
+                    return false;
 
                 int MusteriID = Utility.ToInt32(tblYatakDetay.Rows[0]["MusteriID"]);
 
@@ -140,8 +142,13 @@ namespace OgretmenEvi
                              Values(@TcNo, @KimlikCesidiID, @SicilNo, @MusteriAdi, @MusteriSoyadi, @Gorevi, @GorevYeri, @Adres, @Telefon, @KimlikTuruID,@KimlikBelgesiTuru, @PersonelID, @SeriNo, @BabaAdi, @AnneAdi, @DogumYeri, @DogumTarihi, @MedeniHali, @ilID, @ilceID, @Mahalle, @CiltNo, @AileNo, @SiraNo, @CinsiyetID, @GirisTarihi, @CikisTarihi, @Aciklama, @KullaniciID, @FirmaID)";
 
 
-                if (GetMusteriFromTC(tblMusteri.TcNo).Rows.Count > 0)
+                DataTable tblKayitliMusteri = GetMusteriFromTC(tblMusteri.TcNo);
+                if (tblKayitliMusteri.Rows.Count > 0)
+                {
                     update = true;
+                    if (tblMusteri.MusteriID == 0)
+                        tblMusteri.MusteriID = Utility.ToInt32(tblKayitliMusteri.Rows[0]["MusteriID"]);
+                }
 
 
                 if (update)
@@ -564,7 +571,7 @@ namespace OgretmenEvi
 			}
 		}
 
-		public static int GetMusteriYatakBilgisi()
+		public static int GetMusteriYatakBilgisi(int yatakID)
 		{
 			using (DbManager dbManager = new DbManager(Sessions.ConnectionString))
 			{
@@ -575,7 +582,8 @@ namespace OgretmenEvi
                                tblYatakDetay.MusteriID, tblYatakDetay.GirisTarihi AS Expr1, tblYatakDetay.CikisTarihi AS Expr2, tblYatakDetay.Fiyat
                                FROM tblMusteri INNER JOIN
                                tblMusteriDetay ON tblMusteri.MusteriID = tblMusteriDetay.MusteriID INNER JOIN
-                               tblYatakDetay ON tblMusteri.MusteriID = tblYatakDetay.MusteriID where YatakID=@YatakID and FirmaID=" + Sessions.FirmaID;
+                               tblYatakDetay ON tblMusteri.MusteriID = tblYatakDetay.MusteriID where YatakID=@YatakID and tblYatakDetay.FirmaID=" + Sessions.FirmaID;
+				dbManager.DataCommand.Parameters.Add("@YatakID", SqlDbType.Int).Value = yatakID;
 
 				return Utility.ToInt32(dbManager.GetExecuteScalar(sqlCommand));
 			}

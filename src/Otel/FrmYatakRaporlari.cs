@@ -48,7 +48,7 @@ namespace OgretmenEvi.Otel
                     dt.Select("GirisTarihi >= '" + Convert.ToDateTime(dtpBaslangic.Text) + "' and CikisTarihi <= '" +
                               Convert.ToDateTime(dtpBitis.Text) + "'").CopyToDataTable();
             }
-            catch (Exception)
+            catch (InvalidOperationException)
             {
                 dt.Clear();
             }
@@ -181,34 +181,33 @@ namespace OgretmenEvi.Otel
             // screen does not limit the export.
             DataTable NufusBilgileri = Depo.GetOdaYatakRaporu();
             
-            // Each row becomes one Kisi element, and SiraNo counts from 1. An empty MedeniHali or
-            // CinsiyetAdi makes Substring throw, and a null string field throws at ToString, so
-            // one bad row stops the whole export.
+            // Each row becomes one Kisi element, and SiraNo counts from 1. An empty or null field
+            // is written as an empty attribute, so a guest with blank fields is exported too.
             IEnumerable<XElement> nufusKayitlari =
                 NufusBilgileri.AsEnumerable().Select((k, i) => new XElement("Kisi",
                       new XAttribute("AyrilisTarihi", Utility.ToDateTime(k.Field<string>("CikisTarihi")).ToString("yyyy-MM-dd HH:mm:ss")),
-                      new XAttribute("VerilenOdaNo", k.Field<string>("OdaAdi").ToString()),
+                      new XAttribute("VerilenOdaNo", k.Field<string>("OdaAdi") ?? ""),
                       new XAttribute("GelisTarihi", Utility.ToDateTime(k.Field<string>("GirisTarihi")).ToString("yyyy-MM-dd HH:mm:ss")),
-                      new XAttribute("IkametAdresi", k.Field<string>("Adres").ToString()),
-                      new XAttribute("Isi", k.Field<string>("Gorevi").ToString()),
-                     new XAttribute("MedeniHali", k.Field<string>("MedeniHali").ToString().Substring(0, 1)),
-                      new XAttribute("Cinsiyet", k.Field<string>("CinsiyetAdi").ToString().Substring(0, 1)),
-                       new XAttribute("NufusSiraNo", k.Field<int>("SiraNo").ToString()),
-                        new XAttribute("NufusAileNo", k.Field<int>("AileNo").ToString()),
-                         new XAttribute("NufusCilt", k.Field<int>("CiltNo").ToString()),
-                      new XAttribute("NufusaKayitliOlduguMahalle", k.Field<string>("Mahalle").ToString()),
-                       new XAttribute("NufusaKayitliOlduguIlce", k.Field<string>("ilceAdi").ToString()),
-                        new XAttribute("NufusaKayitliOlduguIl", k.Field<string>("ilAdi").ToString()),
-                      new XAttribute("KimlikSeriNo", k.Field<string>("SeriNo").ToString().ToString()),
-                     new XAttribute("KimlikBelgesiTuru", k.Field<string>("KimlikBelgesiTuru").ToString()),
-                      new XAttribute("Uyrugu", k.Field<string>("KimlikTuruAdi").ToString()),
+                      new XAttribute("IkametAdresi", k.Field<string>("Adres") ?? ""),
+                      new XAttribute("Isi", k.Field<string>("Gorevi") ?? ""),
+                     new XAttribute("MedeniHali", string.Concat((k.Field<string>("MedeniHali") ?? "").Take(1))),
+                      new XAttribute("Cinsiyet", string.Concat((k.Field<string>("CinsiyetAdi") ?? "").Take(1))),
+                       new XAttribute("NufusSiraNo", k.Field<int?>("SiraNo").ToString()),
+                        new XAttribute("NufusAileNo", k.Field<int?>("AileNo").ToString()),
+                         new XAttribute("NufusCilt", k.Field<int?>("CiltNo").ToString()),
+                      new XAttribute("NufusaKayitliOlduguMahalle", k.Field<string>("Mahalle") ?? ""),
+                       new XAttribute("NufusaKayitliOlduguIlce", k.Field<string>("ilceAdi") ?? ""),
+                        new XAttribute("NufusaKayitliOlduguIl", k.Field<string>("ilAdi") ?? ""),
+                      new XAttribute("KimlikSeriNo", k.Field<string>("SeriNo") ?? ""),
+                     new XAttribute("KimlikBelgesiTuru", k.Field<string>("KimlikBelgesiTuru") ?? ""),
+                      new XAttribute("Uyrugu", k.Field<string>("KimlikTuruAdi") ?? ""),
                        new XAttribute("DogumTarihi", Utility.ToDateTime(k.Field<string>("DogumTarihi")).ToString("yyyy-MM-dd")),
-                       new XAttribute("DogumYeri", k.Field<string>("DogumYeri").ToString()),
-                       new XAttribute("AnaAdi", k.Field<string>("AnneAdi").ToString()),
-                        new XAttribute("BabaAdi", k.Field<string>("BabaAdi").ToString()),
-                         new XAttribute("Soyadi", k.Field<string>("MusteriSoyadi").ToString()),
-                          new XAttribute("Adi", k.Field<string>("MusteriAdi").ToString()),
-                            new XAttribute("TcKimlikNo", k.Field<string>("TcNo").ToString()),
+                       new XAttribute("DogumYeri", k.Field<string>("DogumYeri") ?? ""),
+                       new XAttribute("AnaAdi", k.Field<string>("AnneAdi") ?? ""),
+                        new XAttribute("BabaAdi", k.Field<string>("BabaAdi") ?? ""),
+                         new XAttribute("Soyadi", k.Field<string>("MusteriSoyadi") ?? ""),
+                          new XAttribute("Adi", k.Field<string>("MusteriAdi") ?? ""),
+                            new XAttribute("TcKimlikNo", k.Field<string>("TcNo") ?? ""),
                       new XAttribute("SiraNo", i + 1)));
 
             // TesisKodu takes the combo's displayed TesisKodu value.

@@ -52,6 +52,7 @@ namespace OgretmenEvi.Tests
             NewFirm();
             int yatakID = Bed(Room(Floor("A"), "101"));
             Assert.False(Depo.YatakDolumu(yatakID));
+            Assert.False(Depo.YatakBayMi(yatakID));
             Assert.Equal(-1, Depo.GetMusteriIDFromYatakID(yatakID));
 
             Assert.True(Depo.MusteriEkle(Guest("11111111110", yatakID, DateTime.Now, DateTime.Now.AddDays(1), 500, 200)));
@@ -63,6 +64,7 @@ namespace OgretmenEvi.Tests
             int yatakDetayID = Depo.GetYatakDetayID(yatakID);
             Assert.True(yatakDetayID > 0);
             Assert.Equal(yatakDetayID, Depo.GetYatakDetayIDFromYatakIDAndMusteriID(yatakID, musteriID));
+            Assert.Equal(0, Depo.GetMusteriYatakBilgisi(yatakID));
             DataRow musteri = Depo.GetMusteri(musteriID).Rows[0];
             Assert.Equal(new object[] { "ALİ", "101", "Y1", 500m, 200m, new DateTime(1980, 5, 17) },
                 new[] { "MusteriAdi", "OdaAdi", "YatakAdi", "Fiyat", "OdenenFiyat", "DogumTarihi" }.Select(c => musteri[c]));
@@ -95,6 +97,11 @@ namespace OgretmenEvi.Tests
             again.YatakDetayi.Fiyat = 900;
             Assert.True(Depo.MusteriEkle(again));
             Assert.Equal(900m, Depo.GetMusteri(again.MusteriID).AsEnumerable().Single(r => r.Field<string>("YatakAdi") == "Y2")["Fiyat"]);
+
+            // Entered as new, without its MusteriID: the guest found by TC is updated along with its stay.
+            Assert.True(Depo.MusteriEkle(Guest("33333333330", bed1, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(5), 650, 0)));
+            Assert.Single(Depo.GetMusteriFromTC("33333333330").Rows.Cast<DataRow>());
+            Assert.Equal(650m, Depo.GetMusteri(again.MusteriID).AsEnumerable().Single(r => r.Field<string>("YatakAdi") == "Y1")["Fiyat"]);
         }
 
         [Fact]

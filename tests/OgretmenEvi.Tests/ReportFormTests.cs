@@ -16,14 +16,17 @@ namespace OgretmenEvi.Tests
     {
         private static readonly DateTime Today = DateTime.Today;
 
-        // Two rooms; on a bed of the first, a stay covering now (500, 200 paid) and an older one (300, 300 paid).
+        // Two rooms; on a bed of the first, a stay covering now (500, 200 paid) and an older one (300, 300 paid)
+        // whose guest left the marital status, the job and the family entry number empty.
         private static string Stays()
         {
             string code = NewFirm();
             int katID = Floor("A");
             int yatakID = Bed(Room(katID, "101"));
             Room(katID, "102");
-            Assert.True(Depo.MusteriEkle(Guest("77777777770", yatakID, Today.AddDays(-10), Today.AddDays(-8), 300, 300)));
+            Musteri eski = Guest("77777777770", yatakID, Today.AddDays(-10), Today.AddDays(-8), 300, 300);
+            eski.MedeniHali = eski.Gorevi = eski.SiraNo = "";
+            Assert.True(Depo.MusteriEkle(eski));
             Assert.True(Depo.MusteriEkle(Guest("88888888880", yatakID, DateTime.Now.AddHours(-1), Today.AddDays(2), 500, 200)));
             return code;
         }
@@ -120,6 +123,8 @@ namespace OgretmenEvi.Tests
             Assert.Equal(2, document.Root.Elements("Kisi").Count());
             Assert.Equal(new[] { "88888888880", "ŞAHİN", "E", "E", "1980-05-17", Today.AddDays(2).ToString("yyyy-MM-dd") + " 00:00:00", "101", "ANKARA", "5", "2" },
                 new[] { "TcKimlikNo", "Soyadi", "Cinsiyet", "MedeniHali", "DogumTarihi", "AyrilisTarihi", "VerilenOdaNo", "NufusaKayitliOlduguIl", "NufusSiraNo", "SiraNo" }.Select(a => kisi.Attribute(a).Value));
+            XElement bos = document.Root.Elements("Kisi").First();
+            Assert.Equal(new[] { "77777777770", "", "", "" }, new[] { "TcKimlikNo", "MedeniHali", "Isi", "NufusSiraNo" }.Select(a => bos.Attribute(a).Value));
         }
     }
 }
